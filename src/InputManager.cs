@@ -40,10 +40,8 @@ public class InputManager : NetworkBehaviour
             _movement.Jump();
         }
         
-        // If I'm not grounded already I make a ray-cast to see if there is something below me
-        if (!_movement.IsGrounded() && Physics.Raycast(transform.position, transform.up * -1, out _, 1.05f)) {
-            _movement.Ground();
-        }
+        // Each step a ray-cast tells if there is something below me
+        _movement.Ground(Physics.Raycast(transform.position, transform.up * -1, out _, 1.05f));
         
         // Debug plane, if I fall, I got to come back to the plane
         if (transform.position.y < 0) {

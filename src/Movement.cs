@@ -56,10 +56,10 @@ public class Movement : MonoBehaviour
         return _isGrounded;
     }
 
-    public void Ground()
+    public void Ground(bool isGrounded)
     {
-        // Only external code sets this; nothing here clears it except Jump.
-        _isGrounded = true;
+        // Not while rising from a jump
+        _isGrounded = isGrounded && _rigidbody.velocity.y <= 0;
     }
 
     public void SetPos(Vector3 pos)

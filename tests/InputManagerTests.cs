@@ -24,6 +24,7 @@ public class InputManagerTests
         Program.Step(player, "0 0 0.5");
         Assert.Equal(0, body.velocity.y);
         Program.Step(player, "0 0 1");
+        Program.Step(player, "0 0 1");
         Assert.Equal(2, body.velocity.y);
     }
 
@@ -32,6 +33,7 @@ public class InputManagerTests
     {
         GameObject player = Program.Spawn();
         Transform transform = player.GetComponent<Transform>();
+        Program.Step(player, "0 0 0");
         transform.position = new(3, -0.5f, 4);
         Program.Step(player, "0 0 0");
         Assert.Equal(Vector3.up * 1.5f, transform.position);
